@@ -1,0 +1,12 @@
+using DralaTec.Core.Abstractions;
+using DralaTec.Core.Printing;
+
+namespace DralaTec.Core.Printing;
+
+/// <summary>
+/// The bool tells whether the report printed.
+/// </summary>
+public interface IReportPrintService
+{
+    Task<bool> PrintReportAsync(ReportPrintRequest request, CancellationToken token = default);
+}
