@@ -19,3 +19,10 @@ public interface IPrinterService
     Task PrintFileAsync(string filePath, string printerName, int copies = 1, CancellationToken token = default);
     Task PrintRawAsync(byte[] data, PrintTarget target, CancellationToken token = default);
 }
+
+/// <summary>
+/// Where raw bytes are sent; the application's IPrinterService reads it.
+/// </summary>
+public class PrintTarget
+{
+}

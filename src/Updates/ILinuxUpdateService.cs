@@ -16,3 +16,17 @@ public interface ILinuxUpdateService
     /// </summary>
     Task<bool> ApplyAsync(string stagedFilePath, bool restart, CancellationToken token = default);
 }
+
+/// <summary>
+/// What a release check found; the application's ILinuxUpdateService fills it.
+/// </summary>
+public class UpdateCheckResult
+{
+}
+
+/// <summary>
+/// The release to download and verify.
+/// </summary>
+public class UpdateManifest
+{
+}

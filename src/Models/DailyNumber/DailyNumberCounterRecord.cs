@@ -23,3 +23,10 @@ public static class DailyNumberConsts
     /// out cannot collide with a number the online allocator already served.</summary>
     public const int OfflineSafetyJump = 10;
 }
+
+/// <summary>
+/// One counter per store, business date and transaction type, kept by IDailyNumberCounterStore.
+/// </summary>
+public class DailyNumberCounterRecord
+{
+}
