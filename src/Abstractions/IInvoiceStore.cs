@@ -1,4 +1,3 @@
-using DralaTec.Core.Models.Pos;
 using DralaTec.Core.Models.Sales;
 using DralaTec.Core.Models.Persistence;
 

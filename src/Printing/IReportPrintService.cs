@@ -1,6 +1,3 @@
-using DralaTec.Core.Abstractions;
-using DralaTec.Core.Printing;
-
 namespace DralaTec.Core.Printing;
 
 /// <summary>

@@ -1,5 +1,3 @@
-using DralaTec.Core.Abstractions;
-
 namespace DralaTec.Core.Models.DailyNumber;
 
 /// <summary>

@@ -1,5 +1,3 @@
-using System.ComponentModel.DataAnnotations;
-
 namespace DralaTec.Core.Models.Persistence;
 
 /// <summary>

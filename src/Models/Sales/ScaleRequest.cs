@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using DralaTec.Core.Enums;
-using DralaTec.Core.Models.Scales;
 
 namespace DralaTec.Core.Models.Sales;
 
